@@ -10,6 +10,8 @@ namespace AVREmulator
         private System.Windows.Forms.TabPage generalStatsTab;
         private System.Windows.Forms.TabPage activeBuffers;
         private System.Windows.Forms.TabPage targetBuffers;
+        private BuffersPane activeBuffersPane;
+        private BuffersPane targetBuffersPane;
 
         /// <summary>
         /// Clean up any resources being used.
@@ -36,7 +38,11 @@ namespace AVREmulator
             this.generalStatsTab = new System.Windows.Forms.TabPage();
             this.activeBuffers = new System.Windows.Forms.TabPage();
             this.targetBuffers = new System.Windows.Forms.TabPage();
+            this.activeBuffersPane = new AVREmulator.BuffersPane();
+            this.targetBuffersPane = new AVREmulator.BuffersPane();
             this.tabControl1.SuspendLayout();
+            this.activeBuffers.SuspendLayout();
+            this.targetBuffers.SuspendLayout();
             this.SuspendLayout();
             // 
             // tabControl1
@@ -63,6 +69,7 @@ namespace AVREmulator
             // 
             // activeBuffers
             // 
+            this.activeBuffers.Controls.Add(this.activeBuffersPane);
             this.activeBuffers.Location = new System.Drawing.Point(4, 22);
             this.activeBuffers.Name = "activeBuffers";
             this.activeBuffers.Size = new System.Drawing.Size(569, 439);
@@ -72,12 +79,29 @@ namespace AVREmulator
             // 
             // targetBuffers
             // 
+            this.targetBuffers.Controls.Add(this.targetBuffersPane);
             this.targetBuffers.Location = new System.Drawing.Point(4, 22);
             this.targetBuffers.Name = "targetBuffers";
             this.targetBuffers.Size = new System.Drawing.Size(569, 439);
             this.targetBuffers.TabIndex = 2;
             this.targetBuffers.Text = "Target Buffers";
             this.targetBuffers.UseVisualStyleBackColor = true;
+            // 
+            // activeBuffersPane
+            // 
+            this.activeBuffersPane.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.activeBuffersPane.Location = new System.Drawing.Point(0, 0);
+            this.activeBuffersPane.Name = "activeBuffersPane";
+            this.activeBuffersPane.Size = new System.Drawing.Size(569, 439);
+            this.activeBuffersPane.TabIndex = 0;
+            // 
+            // targetBuffersPane
+            // 
+            this.targetBuffersPane.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.targetBuffersPane.Location = new System.Drawing.Point(0, 0);
+            this.targetBuffersPane.Name = "targetBuffersPane";
+            this.targetBuffersPane.Size = new System.Drawing.Size(569, 439);
+            this.targetBuffersPane.TabIndex = 0;
             // 
             // FPGAEmulator
             // 
@@ -89,6 +113,8 @@ namespace AVREmulator
             this.Text = "FPGAEmulator";
             this.Load += new System.EventHandler(this.FPGAEmulator_Load);
             this.tabControl1.ResumeLayout(false);
+            this.activeBuffers.ResumeLayout(false);
+            this.targetBuffers.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
