@@ -13,7 +13,6 @@ namespace AVREmulator
         {
             FPGAEmulator emulator = new FPGAEmulator();
             Connections connections = new Connections();
-            emulator.Show();
             connections.Show();
             Application.Run(emulator);
             // Its FormClosed handler stops the listening thread.

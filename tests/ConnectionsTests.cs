@@ -5,7 +5,6 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using AVREmulator;
 using Xunit;
 
 // Mono's Windows Forms does not bear forms made on several threads at once.

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Windows.Forms;
-using AVREmulator;
 using Xunit;
 
 namespace AVREmulator.Tests

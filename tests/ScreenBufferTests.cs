@@ -1,4 +1,3 @@
-using AVREmulator;
 using Xunit;
 
 namespace AVREmulator.Tests
