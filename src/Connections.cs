@@ -172,11 +172,10 @@ namespace AVREmulator
                                 parsed = true;
                                 if (type.Handler != null)
                                 {
-                                    // The handler creates a control, so it runs on the UI thread;
-                                    // the loop waits for its result.
-                                    controlToDisplay = (Control)layout.Invoke(
-                                        type.Handler, 
-                                        new Object[] { bytes, receivedBytes });
+                                    // The handler may read the rest of the message from the
+                                    // stream, so it runs on this thread, and AddLogEntry adds its
+                                    // control on the UI thread.
+                                    controlToDisplay = type.Handler(bytes, receivedBytes);
                                 }
                                 break;
                             }

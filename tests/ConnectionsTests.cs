@@ -97,8 +97,16 @@ namespace AVREmulator.Tests
                 NetworkStream stream = client.GetStream();
                 Send(stream, "PUT /screen?swap_changed HTTP/1.1\r\nHost: 127.0.0.1\r\n\r\n");
                 stream.Write(body, 0, 100);
-                Thread.Sleep(200);
-                stream.Write(body, 100, body.Length - 100);
+                Thread rest = new Thread(() => { Thread.Sleep(1000); stream.Write(body, 100, body.Length - 100); });
+                rest.Start();
+                // The log keeps answering while the rest of the body is outstanding.
+                Stopwatch pumping = Stopwatch.StartNew();
+                while (pumping.ElapsedMilliseconds < 500)
+                {
+                    Application.DoEvents();
+                }
+                Assert.True(pumping.ElapsedMilliseconds < 900);
+                rest.Join();
                 Assert.True(WaitFor(() => Entries().OfType<ScreenMessageViewer>().Count() == 1));
 
                 Send(stream, "PUT /screen HTTP/1.1\r\n\r\n");
@@ -107,7 +115,7 @@ namespace AVREmulator.Tests
             }
             ScreenMessageViewer[] viewers = Entries().OfType<ScreenMessageViewer>().ToArray();
             Assert.Equal(body, viewers[0].Buffer.RawMessage);
-                        Assert.True(viewers[0].SwapChanged);
+            Assert.True(viewers[0].SwapChanged);
             Assert.False(viewers[1].SwapChanged);
             Assert.Empty(Entries().OfType<LogRawMessage>());
         }
