@@ -150,7 +150,17 @@ namespace AVREmulator
             {
                 AddLogEntry(CreateLabelEntry("Waiting for Connection on " + server.LocalEndpoint.ToString()));
                 connection = server.AcceptTcpClient();
-                AddLogEntry(CreateLabelEntry("Connection Accepted from " + connection.Client.RemoteEndPoint.ToString()));
+                // Kept for the closing entry, as a reset connection no longer reports its peer; one
+                // reset before it was accepted reports none at all.
+                string remoteEndPoint = "unknown";
+                try
+                {
+                    remoteEndPoint = connection.Client.RemoteEndPoint.ToString();
+                }
+                catch (SocketException)
+                {
+                }
+                AddLogEntry(CreateLabelEntry("Connection Accepted from " + remoteEndPoint));
                 stream = connection.GetStream();
 
                 byte[] bytes = new byte[1260];
@@ -191,7 +201,7 @@ namespace AVREmulator
                 catch (IOException)
                 {
                 }
-                AddLogEntry(CreateLabelEntry("Connection Closed (" + connection.Client.RemoteEndPoint.ToString() + ")"));
+                AddLogEntry(CreateLabelEntry("Connection Closed (" + remoteEndPoint + ")"));
                 stream.Close();
             }
         }

@@ -80,12 +80,24 @@ namespace AVREmulator.Tests
             Assert.True(WaitFor(() => CountLabels("Waiting for Connection on 127.0.0.1:80") == 1));
             for (int client = 1; client <= 2; ++client)
             {
-                using (new TcpClient("127.0.0.1", 80))
+                using (TcpClient tcp = new TcpClient("127.0.0.1", 80))
                 {
                     Assert.True(WaitFor(() => CountLabels("Connection Accepted from 127.0.0.1:") == client));
+                    // The second client resets its connection instead of closing it.
+                    tcp.LingerState = new LingerOption(client == 2, 0);
+                    tcp.Client.Close();
                 }
                 Assert.True(WaitFor(() => CountLabels("Connection Closed (127.0.0.1:") == client));
             }
+            // A client that resets its connection while it waits behind another is logged too.
+            using (new TcpClient("127.0.0.1", 80))
+            {
+                Assert.True(WaitFor(() => CountLabels("Connection Accepted from 127.0.0.1:") == 3));
+                TcpClient queued = new TcpClient("127.0.0.1", 80);
+                queued.LingerState = new LingerOption(true, 0);
+                queued.Client.Close();
+            }
+            Assert.True(WaitFor(() => CountLabels("Connection Closed (") == 4));
         }
 
         [Fact]
