@@ -113,10 +113,7 @@ namespace AVREmulator.Tests
                 rest.Start();
                 // The log keeps answering while the rest of the body is outstanding.
                 Stopwatch pumping = Stopwatch.StartNew();
-                while (pumping.ElapsedMilliseconds < 500)
-                {
-                    Application.DoEvents();
-                }
+                WaitFor(() => pumping.ElapsedMilliseconds >= 500);
                 Assert.True(pumping.ElapsedMilliseconds < 900);
                 rest.Join();
                 Assert.True(WaitFor(() => Entries().OfType<ScreenMessageViewer>().Count() == 1));
