@@ -53,7 +53,7 @@ namespace AVREmulator
         {
             // A screen body is exactly 6400 bytes, split between the first packet and later reads
             // from the stream.
-            byte[] screenData = new byte[6400];
+            byte[] screenData = new byte[ScreenBuffer.Size];
             int headerEnd = SkipHeader(firstPacket);
             // The blank line must be found and lie wholly inside the bytes actually received.
             if (headerEnd == -1 || headerEnd + 4 > packetLength)
@@ -78,7 +78,7 @@ namespace AVREmulator
 
             // Example: if the blank line starts at 196 in a 1260-byte packet, the body starts at
             // 200, so 1060 bytes are already here and 5340 remain.
-            int bodyLengthRemaining = 6400 - bodyLengthInFirstPacket;
+            int bodyLengthRemaining = ScreenBuffer.Size - bodyLengthInFirstPacket;
             int bodyLengthInSocket = 0;
             // Read may return fewer bytes than asked, so keep reading until the screen is full or
             // the peer closes.
