@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -106,7 +105,7 @@ namespace AVREmulator
             Label messageDesc = new Label();
             messageDesc.AutoSize = true;
             messageDesc.BorderStyle = BorderStyle.None;
-            messageDesc.BackColor = System.Drawing.SystemColors.ControlLightLight;
+            messageDesc.BackColor = SystemColors.ControlLightLight;
             messageDesc.Text = text;
             return messageDesc;
         }
@@ -118,8 +117,7 @@ namespace AVREmulator
             // Called from the connection thread, so controls are added on the UI thread.
             if (layout.InvokeRequired)
             {
-                AddEntryCallback delegated = new AddEntryCallback(AddLogEntry);
-                layout.Invoke(delegated, new Object[] { control });
+                layout.Invoke(new AddEntryCallback(AddLogEntry), new Object[] { control });
                 return;
             }
             control.Dock = DockStyle.Top;
