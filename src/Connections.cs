@@ -210,8 +210,8 @@ namespace AVREmulator
             layout.Controls.Clear();
 
             // Accepts connections only from this machine, on port 80.
-            IPEndPoint server_port = new IPEndPoint(IPAddress.Loopback, 80);
-            server = new TcpListener(server_port);
+            IPEndPoint serverEndPoint = new IPEndPoint(IPAddress.Loopback, 80);
+            server = new TcpListener(serverEndPoint);
             server.Start();
 
             connectionLoopThread = new Thread(this.ConnectionLoop);
